@@ -46,7 +46,8 @@ namespace MipKiller
                     Console.WriteLine("args: " + args);
 
                     // Blocks until the converter exits; its exit code is not checked.
-                    Process.Start(proc_info).WaitForExit();
+                    using (var proc = Process.Start(proc_info))
+                        proc.WaitForExit();
 
                     Console.WriteLine("Done.");
                 } else
