@@ -16,8 +16,6 @@ namespace MipKiller
         {
             try
             {
-                OpenFileDialog dlg;
-
                 // Paths are relative to the working directory, so the converter is unpacked beside
                 // wherever the tool is started from.
                 if (!Directory.Exists("bin"))
@@ -26,7 +24,7 @@ namespace MipKiller
                 if (!File.Exists(TexConvFilename))
                     File.WriteAllBytes(TexConvFilename, Resources.texconv);
 
-                dlg = new OpenFileDialog();
+                var dlg = new OpenFileDialog();
                 dlg.Filter = "DirectDraw Surface (*.dds)|*.dds";
 
                 if (dlg.ShowDialog() == DialogResult.OK)
